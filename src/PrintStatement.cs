@@ -1,0 +1,27 @@
+using System.Runtime.CompilerServices;
+using Esprima.Utils;
+
+namespace Esprima.Ast;
+
+[VisitableNode(ChildProperties = new[] { nameof(Expressions) })]
+public sealed partial class PrintStatement : Statement
+{
+    private readonly NodeList<Expression> _expressions;
+
+    // Takes the list by value, unlike Rewrite, which takes it by in reference.
+    public PrintStatement(NodeList<Expression> expression) : base(Nodes.PrintStatement)
+    {
+        _expressions = expression;
+    }
+
+    [MethodImpl(MethodImplOptions.AggressiveInlining)]
+    private static PrintStatement Rewrite(in NodeList<Expression> expressions)
+    {
+        return new PrintStatement(expressions);
+    }
+
+    protected internal override object? Accept(AstVisitor visitor)
+    {
+        return visitor.VisitPrintStatement(this);
+    }
+}
