@@ -21,6 +21,12 @@ public sealed partial class ListAssignementExpression : Expression
         HasRestElement = hasRestElement;
     }
 
+    public NodeList<Node> Declarations
+    {
+        [MethodImpl(MethodImplOptions.AggressiveInlining)]
+        get => _declarations;
+    }
+
     // Only the declarator list can change; HasRestElement is carried over.
     [MethodImpl(MethodImplOptions.AggressiveInlining)]
     private ListAssignementExpression Rewrite(in NodeList<Node> declarations)
@@ -28,8 +34,24 @@ public sealed partial class ListAssignementExpression : Expression
         return new ListAssignementExpression(declarations, HasRestElement);
     }
 
+    internal override Node? NextChildNode(ref ChildNodes.Enumerator enumerator)
+    {
+        return enumerator.MoveNext(Declarations);
+    }
+
     protected internal override object? Accept(AstVisitor visitor)
     {
         return visitor.VisitListAssignementExpression(this);
+    }
+
+    // Returns this when the list holds the same declarator instances.
+    public ListAssignementExpression UpdateWith(in NodeList<Node> declarations)
+    {
+        if (declarations.IsSameAs(Declarations))
+        {
+            return this;
+        }
+
+        return Rewrite(declarations);
     }
 }

@@ -42,6 +42,12 @@ public sealed partial class MethodDeclaration : Declaration, IFunction
         get => _id;
     }
     
+    public NodeList<Expression> Params
+    {
+        [MethodImpl(MethodImplOptions.AggressiveInlining)]
+        get => _parameters;
+    }
+
     /// <summary>
     /// Method body of instructions.
     /// </summary>
@@ -67,8 +73,25 @@ public sealed partial class MethodDeclaration : Declaration, IFunction
         return new MethodDeclaration(id, parameters, body, Generator, Strict, Async);
     }
 
+    // A null Id is skipped; the parameters and the body still follow.
+    internal override Node? NextChildNode(ref ChildNodes.Enumerator enumerator)
+    {
+        return enumerator.MoveNextNullableAt0(Id, Params, Body);
+    }
+
     protected internal override object? Accept(AstVisitor visitor)
     {
         return visitor.VisitMethodDeclaration(this);
+    }
+
+    // Returns this when id and body are the same instances and the list holds the same parameters.
+    public MethodDeclaration UpdateWith(Identifier id, in NodeList<Expression> parameters, BlockStatement body)
+    {
+        if (ReferenceEquals(id, Id) && parameters.IsSameAs(Params) && ReferenceEquals(body, Body))
+        {
+            return this;
+        }
+
+        return Rewrite(id, parameters, body);
     }
 }

@@ -1,0 +1,8 @@
+namespace Esprima.Ast;
+
+public enum VariableDeclarationKind
+{
+    Var,
+    Let,
+    Const,
+}
