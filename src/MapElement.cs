@@ -12,9 +12,7 @@ public sealed class MapElement : Expression
     private readonly Expression _key;
     private readonly Expression _value;
 
-    // Built with the same node type as MapExpression, so code that checks the Nodes value alone
-    // cannot tell an element from a whole map.
-    public MapElement(Expression key, Expression value) : base(Nodes.MapExpression)
+    public MapElement(Expression key, Expression value) : base(Nodes.MapElement)
     {
         _key = key;
         _value = value;
