@@ -57,14 +57,10 @@ public readonly struct ChildNodes : IEnumerable<Node>
         {
         }
 
-        internal Node? MoveNext(Node? arg0) => _position++ == 0 ? arg0 : null;
+        // A missing slot is null, which ends the walk like a null child does.
+        internal Node? MoveNext(Node? arg0) => MoveNext(arg0, null, null);
 
-        internal Node? MoveNext(Node? arg0, Node? arg1) => _position++ switch
-        {
-            0 => arg0,
-            1 => arg1,
-            _ => null,
-        };
+        internal Node? MoveNext(Node? arg0, Node? arg1) => MoveNext(arg0, arg1, null);
 
         internal Node? MoveNext(Node? arg0, Node? arg1, Node? arg2) => _position++ switch
         {
