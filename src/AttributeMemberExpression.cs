@@ -1,6 +1,3 @@
-using System.Runtime.CompilerServices;
-using Esprima.Utils;
-
 namespace Esprima.Ast;
 
 /// <summary>
