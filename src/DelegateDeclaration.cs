@@ -48,7 +48,7 @@ public sealed class DelegateDeclaration : Declaration
     // node.
     public DelegateDeclaration UpdateWith(Identifier identifier)
     {
-        if (ReferenceEquals(identifier, this.Identifier))
+        if (ReferenceEquals(identifier, Identifier))
         {
             return this;
         }
