@@ -27,7 +27,6 @@ public sealed partial class MethodDeclaration : Declaration, IFunction
         _parameters = parameters;
         _body = body;
         Generator = generator;
-        // Always false for a declaration, whatever the caller passes.
         Expression = false;
         Strict = strict;
         Async = async;
